@@ -87,9 +87,9 @@ namespace PcPos
                 x = PCPOS.PcStarterPurchase(Amount, string.Empty, "", "", null, null, null, -1, null, -1L);
 
                 int b;
-                         // If ResponseCode is null or not numeric, TryParse leaves b at 0 and that
-                         // 0 is returned.
-                         Int32.TryParse(x.ResponseCode, out b);
+                         // If ResponseCode is null or not numeric, -1 is returned.
+                         if (!Int32.TryParse(x.ResponseCode, out b))
+                             b = -1;
                 return b;
             }
         }
