@@ -49,7 +49,6 @@ namespace PcPos
             // The third argument is always "1"; PcID and PcPort are used only through the
             // connection object.
             res = trn.Debits_Goods_And_Service(AutoSettle, RequestID, "1", Amount, PayerID, MerchantMsg, MerchantadditionalData);
-            Result.return_codes var =(Result.return_codes)res.ReturnCode;
             // Returns the terminal's short return code widened to int.
             return res.ReturnCode;
         }
