@@ -77,19 +77,19 @@ namespace PcPos
 
         public static int SalePosSamanKish([MarshalAs(UnmanagedType.BStr)] string IP, [MarshalAs(UnmanagedType.BStr)] string Amount)
         {
-            SSP1126.PcPos.Infrastructure.PosResult x;
+            SSP1126.PcPos.Infrastructure.PosResult result;
             using (SSP1126.PcPos.BaseClasses.PcPosFactory PCPOS = new SSP1126.PcPos.BaseClasses.PcPosFactory())
             {
                 PCPOS.SetLan(IP);
                 // Persian responses, timeout 120, no async mode, so PcStarterPurchase blocks.
                 PCPOS.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 120, SSP1126.PcPos.Infrastructure.AsyncType.NoAsync);
-                x = PCPOS.PcStarterPurchase(Amount, string.Empty, "", "", null, null, null, -1, null, -1L);
+                result = PCPOS.PcStarterPurchase(Amount, string.Empty, "", "", null, null, null, -1, null, -1L);
 
-                int b;
-                         // If ResponseCode is null or not numeric, -1 is returned.
-                         if (!Int32.TryParse(x.ResponseCode, out b))
-                             b = -1;
-                return b;
+                int code;
+                // If ResponseCode is null or not numeric, -1 is returned.
+                if (!Int32.TryParse(result.ResponseCode, out code))
+                    code = -1;
+                return code;
             }
         }
     }
